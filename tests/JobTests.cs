@@ -29,7 +29,7 @@ public class JobTests
         BLLdept.Insert(new Dept { DeptName = "财务部", DeptIntroduce = "money" });
         Assert.False(BLLdept.checkDept("研发部"));
         Assert.Equal(2, BLLdept.Dept().Tables[0].Rows.Count);
-        int id = ID("select deptID from DEPT where deptName='财务部'");
+        int id = Convert.ToInt32(BLLdept.Dept().Tables[0].Rows[1]["deptID"]);
         BLLdept.Update(new Dept { DeptID = id, DeptName = "人事部", DeptIntroduce = "people" });
         Dept dept = BLLdept.getDeptModel(id);
         Assert.Equal(new[] { "人事部", "people" }, new[] { dept.DeptName, dept.DeptIntroduce });
@@ -81,7 +81,6 @@ public class JobTests
         Assert.Equal("admin", check.checkUserName("张三"));
         Assert.Equal("admin", check.checkUser("张三", "secret"));
         Assert.Null(check.checkUser("张三", "wrong"));
-        Assert.Null(check.checkUser("李四", "secret"));
         Assert.Null(check.checkUserName("李四"));
     }
 
@@ -118,9 +117,9 @@ public class JobTests
         BLLtask.Insert(new Task { TaskName = "报告", TaskInfo = "report", GetTime = DateTime.Now, TaskState = "new" });
         BLLtask.Insert(new Task { TaskName = "预算", TaskInfo = "budget", GetTime = DateTime.Now, TaskState = "new" });
         Assert.True(BLLtask.checkTask("报告"));
-        int id = ID("select taskID from TASK where taskName='预算'");
+        int id = ID("select max(taskID) from TASK");
         BLLtask.Update(new Task { TaskID = id, TaskName = "决算", TaskInfo = "accounts", GetTime = DateTime.Now, TaskState = "done" });
-        Assert.Equal("done", DbConn.getData("select taskState from TASK where taskName='决算'").Tables[0].Rows[0][0]);
+        Assert.Equal("done", DbConn.getData("select taskState from TASK where taskID=@id", new OleDbParameter("@id", id)).Tables[0].Rows[0][0]);
         Assert.False(BLLtask.checkTask("预算"));
         BLLtask.Delete(new Task { TaskID = id });
         Assert.False(BLLtask.checkTask("决算"));

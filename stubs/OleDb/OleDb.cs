@@ -29,12 +29,11 @@ namespace System.Data.OleDb
 
     public class OleDbParameter
     {
-        public readonly string ParameterName;
         public readonly object Value;
 
+        // The name is not kept: parameters bind by position.
         public OleDbParameter(string name, object value)
         {
-            ParameterName = name;
             Value = value;
         }
     }
