@@ -51,7 +51,7 @@ namespace System.Data.OleDb
         }
 
         // Each placeholder, named or "?", takes the parameter at its position, whatever its name.
-        private SqliteCommand Command()
+        internal SqliteCommand Command()
         {
             SqliteCommand command = connection.Connection.CreateCommand();
             int position = 0;
@@ -76,11 +76,6 @@ namespace System.Data.OleDb
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
             return new OleDbDataReader(Command().ExecuteReader(behavior));
-        }
-
-        internal SqliteDataReader ExecuteReader()
-        {
-            return Command().ExecuteReader();
         }
     }
 
@@ -122,7 +117,7 @@ namespace System.Data.OleDb
         public int Fill(DataSet dataSet)
         {
             DataTable table = new DataTable("Table");
-            using (SqliteDataReader reader = SelectCommand.ExecuteReader())
+            using (SqliteDataReader reader = SelectCommand.Command().ExecuteReader())
             {
                 table.Load(reader);
             }
