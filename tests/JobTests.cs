@@ -201,5 +201,19 @@ public class JobTests
     {
         Assert.Equal(0, DbConn.getData("select * from DEPT", null).Tables.Count);
         Assert.Null(DbConn.getReader("select * from DEPT", null));
+        Assert.Equal(ConnectionState.Closed, DbConn.conn.State);
+    }
+
+    [Fact]
+    public void FailedQueriesCloseTheirConnection()
+    {
+        Assert.ThrowsAny<Exception>(() => DbConn.getData("select * from NOSUCH"));
+        Assert.Equal(ConnectionState.Closed, DbConn.conn.State);
+        Assert.ThrowsAny<Exception>(() => DbConn.getData("select * from NOSUCH where id=@id", new OleDbParameter("@id", 1)));
+        Assert.Equal(ConnectionState.Closed, DbConn.conn.State);
+        Assert.ThrowsAny<Exception>(() => DbConn.getReader("select * from NOSUCH"));
+        Assert.Equal(ConnectionState.Closed, DbConn.conn.State);
+        Assert.ThrowsAny<Exception>(() => DbConn.getReader("select * from NOSUCH where id=@id", new OleDbParameter("@id", 1)));
+        Assert.Equal(ConnectionState.Closed, DbConn.conn.State);
     }
 }

@@ -81,17 +81,23 @@ namespace DAL
             // not set.
             Active active = new Active();
             OleDbDataReader reader = DbConn.getReader(sql, paras);
-            if (reader.Read())
+            try
             {
-                // Convert.ToInt32 throws if activeAgreeNum is null, while null text columns become
-                // empty strings.
-                active.ActiveAgreeNum = Convert.ToInt32(reader["activeAgreeNum"]);
-                active.ActiveID = id;
-                active.ActiveInfo = reader["activeInfo"].ToString();
-                active.ActiveName = reader["activeName"].ToString();
+                if (reader.Read())
+                {
+                    // Convert.ToInt32 throws if activeAgreeNum is null, while null text columns become
+                    // empty strings.
+                    active.ActiveAgreeNum = Convert.ToInt32(reader["activeAgreeNum"]);
+                    active.ActiveID = id;
+                    active.ActiveInfo = reader["activeInfo"].ToString();
+                    active.ActiveName = reader["activeName"].ToString();
+                }
             }
-            // Closing the reader releases the connection opened by getReader.
-            reader.Close();
+            finally
+            {
+                // Closing the reader releases the connection opened by getReader.
+                reader.Close();
+            }
             return active;
         }
 

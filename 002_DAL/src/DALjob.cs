@@ -98,17 +98,23 @@ namespace DAL
             // If no row matches, the returned Job keeps its default values, including JobID.
             Job job = new Job();
             OleDbDataReader reader = DbConn.getReader(sql, paras);
-            if (reader.Read())
+            try
             {
-                job.JobID = id;
-                // Convert.ToInt32 throws on a null deptID, while null text columns become empty
-                // strings.
-                job.DeptID = Convert.ToInt32(reader["deptID"]);
-                job.JobName = reader["jobName"].ToString();
-                job.JobIntroduce = reader["jobText"].ToString();
+                if (reader.Read())
+                {
+                    job.JobID = id;
+                    // Convert.ToInt32 throws on a null deptID, while null text columns become empty
+                    // strings.
+                    job.DeptID = Convert.ToInt32(reader["deptID"]);
+                    job.JobName = reader["jobName"].ToString();
+                    job.JobIntroduce = reader["jobText"].ToString();
+                }
             }
-            // Closing the reader also closes the connection that getReader opened.
-            reader.Close();
+            finally
+            {
+                // Closing the reader also closes the connection that getReader opened.
+                reader.Close();
+            }
             return job;
         }
 

@@ -64,15 +64,21 @@ namespace DAL
                              };
             Notice notice = new Notice();
             OleDbDataReader reader = DbConn.getReader(sql, paras);
-            if (reader.Read())
+            try
             {
-                notice.NoteID = id;
-                notice.EmployeeID = Convert.ToInt32(reader["employeeID"]);
-                notice.NoteName = reader["noteName"].ToString();
-                notice.NoteInfo = reader["noteInfo"].ToString();
-                notice.NoteTime = Convert.ToDateTime(reader["noteTime"]);
+                if (reader.Read())
+                {
+                    notice.NoteID = id;
+                    notice.EmployeeID = Convert.ToInt32(reader["employeeID"]);
+                    notice.NoteName = reader["noteName"].ToString();
+                    notice.NoteInfo = reader["noteInfo"].ToString();
+                    notice.NoteTime = Convert.ToDateTime(reader["noteTime"]);
+                }
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             return notice;
         }
     }

@@ -46,8 +46,14 @@ namespace DAL
            conn.Open();
            OleDbDataAdapter da = new OleDbDataAdapter(sqlString,conn);
            DataSet ds = new DataSet();
-           da.Fill(ds);
-           conn.Close();
+           try
+           {
+               da.Fill(ds);
+           }
+           finally
+           {
+               conn.Close();
+           }
            return ds;
        }
 
@@ -67,16 +73,22 @@ namespace DAL
            OleDbDataAdapter da = new OleDbDataAdapter(sqlString,conn);
            DataSet ds = new DataSet();
            // When SqlParams is null the query is never run and an empty DataSet is returned.
-           if (SqlParams != null)
+           try
            {
-               foreach (OleDbParameter param in SqlParams)
+               if (SqlParams != null)
                {
-                   da.SelectCommand.Parameters.Add(param);
-               }
-               da.Fill(ds);
+                   foreach (OleDbParameter param in SqlParams)
+                   {
+                       da.SelectCommand.Parameters.Add(param);
+                   }
+                   da.Fill(ds);
 
+               }
            }
-           conn.Close();
+           finally
+           {
+               conn.Close();
+           }
            return ds;
        }
 
@@ -94,8 +106,16 @@ namespace DAL
            conn.Open();
            OleDbCommand cmd = new OleDbCommand(sqlString,conn);
            // CloseConnection ties the connection to the reader, so the caller must close the
-           // reader to release the connection.
-           OleDbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+           // reader to release the connection; if no reader is made, the connection is closed here.
+           OleDbDataReader reader = null;
+           try
+           {
+               reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+           }
+           finally
+           {
+               if (reader == null) conn.Close();
+           }
         
            return reader;
 
@@ -116,16 +136,23 @@ namespace DAL
            conn.Open();
            OleDbCommand cmd = new OleDbCommand(sqlString, conn);
            OleDbDataReader reader = null;
-           // When SqlParams is null nothing is executed and null is returned, so callers must
-           // check the reader before using it.
-           if (SqlParams != null)
+           // When SqlParams is null nothing is executed, the connection is closed and null is
+           // returned, so callers must check the reader before using it.
+           try
            {
-               foreach (OleDbParameter param in SqlParams)
+               if (SqlParams != null)
                {
-                   cmd.Parameters.Add(param);
-               }
-               reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                   foreach (OleDbParameter param in SqlParams)
+                   {
+                       cmd.Parameters.Add(param);
+                   }
+                   reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
+               }
+           }
+           finally
+           {
+               if (reader == null) conn.Close();
            }
            return reader;
        }

@@ -25,6 +25,11 @@ namespace System.Data.OleDb
         {
             Connection.Close();
         }
+
+        public ConnectionState State
+        {
+            get { return Connection.State; }
+        }
     }
 
     public class OleDbParameter
