@@ -24,7 +24,7 @@ namespace DAL
                                  new OleDbParameter("@activeAgreeNum",active.ActiveAgreeNum)
                              };
 
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 
@@ -43,7 +43,7 @@ namespace DAL
                                  new OleDbParameter("@activeAgreeNum",active.ActiveAgreeNum),
                                  new OleDbParameter("@activeID",active.ActiveID)
                              };
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 
@@ -59,7 +59,7 @@ namespace DAL
             OleDbParameter[] paras ={ 
                                  new OleDbParameter("@activeID",active.ActiveID)
                              };
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 

@@ -26,7 +26,7 @@ namespace DAL
                                  new OleDbParameter("@jobText",job.JobIntroduce)
                              };
 
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 
@@ -46,7 +46,7 @@ namespace DAL
                                  new OleDbParameter("@jobText",job.JobIntroduce),
                                  new OleDbParameter("@jobID",job.JobID)
                              };
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 
@@ -62,7 +62,7 @@ namespace DAL
             OleDbParameter[] paras ={ 
                                  new OleDbParameter("@jobID",job.JobID)
                              };
-            int tmp = SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
+            SqlHelper.ExecuteNonQuery(DbConn.GetConnectionString(), sql, paras);
 
         }
 
@@ -129,10 +129,10 @@ namespace DAL
             OleDbParameter[] paras ={ 
                                  new OleDbParameter("@name",name)
                              };
-            int tmp = SqlHelper.ExecuteQuery(DbConn.GetConnectionString(), sql, paras);
+            int count = SqlHelper.ExecuteQuery(DbConn.GetConnectionString(), sql, paras);
             // Returns true when the name is free and false when at least one job already uses it.
             // Names are compared across all departments, not only within one.
-            if (tmp > 0)
+            if (count > 0)
             {
                 //存在
                 return false;
