@@ -244,17 +244,16 @@ namespace BLL
         {
             // Each call builds a fresh DALemployee, unlike the other classes here, which share one
             // static data-access instance for their lifetime.
-            DAL.DALemployee getData = new DAL.DALemployee();
-            return getData.loginUserLevel(userName);
+            DAL.DALemployee getEmployee = new DAL.DALemployee();
+            return getEmployee.loginUserLevel(userName);
         }
         /// <summary>
         /// 根据用户名和密码查用户权限
         /// </summary>
         public static string checkUser(string user, string password)
         {
-            DAL.DALemployee getData = new DAL.DALemployee();
-            string employee = getData.loginUserLevel(user, password);
-            return employee;
+            DAL.DALemployee getEmployee = new DAL.DALemployee();
+            return getEmployee.loginUserLevel(user, password);
         }
 
         /// <summary>
@@ -263,8 +262,8 @@ namespace BLL
         /// </summary>
         public static void updateOnLine(string state, string name)
         {
-            DAL.DALemployee getData = new DAL.DALemployee();
-            getData.getOnline(state, name);
+            DAL.DALemployee getEmployee = new DAL.DALemployee();
+            getEmployee.getOnline(state, name);
         }
     }
     /// <summary>
