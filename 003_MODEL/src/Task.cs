@@ -17,7 +17,7 @@ namespace MODEL
 		private string _taskname;
 		private string _taskinfo;
 		private DateTime _gettime;
-		private string _tastState;
+		private string _taskstate;
 		public int TaskID
 		{
 			set{ _taskid=value;}
@@ -40,8 +40,8 @@ namespace MODEL
 		}
 		public string TaskState
 		{
-			set{ _tastState=value;}
-			get{return _tastState;}
+			set{ _taskstate=value;}
+			get{return _taskstate;}
 		}
 		#endregion Model
 
